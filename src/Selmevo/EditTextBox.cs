@@ -32,7 +32,7 @@ namespace Selmevo
                 int current = this.SelectionStart;
                 int old_length = this.Text.Length;
                 this.Text = this.Text.Replace(EditTextBox.newlineString, "");
-                this.SelectionStart = current - (old_length - this.Text.Length);
+                this.SelectionStart = Math.Max(0, current - (old_length - this.Text.Length));
             }
         }
 
